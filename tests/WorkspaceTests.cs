@@ -34,8 +34,11 @@ namespace Prism2Demo.Tests
             requestedEvent.Subscribe(container.Resolve<WorkspaceAModule>().ViewRequestedEventHandler, ThreadOption.PublisherThread, true);
             requestedEvent.Subscribe(container.Resolve<WorkspaceBModule>().ViewRequestedEventHandler, ThreadOption.PublisherThread, true);
             NavigatorViewModel viewModel = container.Resolve<NavigatorViewModel>();
+            string changed = null;
+            viewModel.PropertyChanged += (sender, e) => changed = e.PropertyName;
 
             viewModel.ShowWorkspaceB.Execute(null);
+            Assert.Equal("ActiveWorkspace", changed);
             Assert.Equal(new[] { viewB }, workspaceRegion.ActiveViews);
             Assert.Equal("WorkspaceB", viewModel.ActiveWorkspace);
 

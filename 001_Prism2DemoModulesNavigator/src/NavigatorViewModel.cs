@@ -20,10 +20,6 @@ namespace Prism2Demo.Modules.Navigator
 
     }
 
-    /// <summary>
-    /// Changes to ActiveWorkspace set the field directly and raise no PropertyChanged, so bindings
-    /// do not refresh on their own.
-    /// </summary>
     public class NavigatorViewModel : ViewModelBase, INavigatorViewModel
     {
 
@@ -52,7 +48,11 @@ namespace Prism2Demo.Modules.Navigator
         public string ActiveWorkspace
         {
             get { return m_ActiveWorkspace; }
-            set { m_ActiveWorkspace = value; }
+            set
+            {
+                m_ActiveWorkspace = value;
+                this.OnPropertyChanged("ActiveWorkspace");
+            }
         }
 
         public IUnityContainer Container
